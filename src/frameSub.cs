@@ -206,7 +206,8 @@ namespace SubMixer
 
         /// <summary>
         /// Removes each entry from the subtitles at its row's Index before removing the row, so
-        /// list and subtitles shift together.
+        /// list and subtitles shift together. Rows go back to front, so the rows still to go keep
+        /// their Index while the list is not updated.
         /// </summary>
         private void DeleteSelection()
         {
@@ -217,7 +218,10 @@ namespace SubMixer
             this.lvSubtitle.BeginUpdate();
             try
             {
-                foreach (ListViewItem item in this.lvSubtitle.SelectedItems)
+                ListViewItem[] selected = new ListViewItem[this.lvSubtitle.SelectedItems.Count];
+                this.lvSubtitle.SelectedItems.CopyTo(selected, 0);
+                Array.Reverse(selected);
+                foreach (ListViewItem item in selected)
                 {
                     this.subtitles.RemoveAt(item.Index);
                     this.lvSubtitle.Items.Remove(item);
@@ -306,8 +310,9 @@ namespace SubMixer
         /// </summary>
         public void Insert(IDialog sub)
         {
-            int idx = subtitles.InsertOnTime(new Dialog(sub));
-            NewItem(idx, sub);
+            Dialog dialog = new Dialog(sub);
+            int idx = subtitles.InsertOnTime(dialog);
+            NewItem(idx, dialog);
             Reindex(idx + 1);
             this.teCount.Text = this.subtitles.Count.ToString();
         }
@@ -338,11 +343,11 @@ namespace SubMixer
         }
 
         /// <summary>
-        /// The first and last rows are never set as the top item.
+        /// Scrolls the given row to the top. Positions outside the list are skipped.
         /// </summary>
         public void SetTopItem(int index)
         {
-            if (index > 0 && index < this.lvSubtitle.Items.Count - 1)
+            if (index >= 0 && index < this.lvSubtitle.Items.Count)
             {
                 this.lvSubtitle.TopItem = this.lvSubtitle.Items[index];
             }
@@ -575,12 +580,11 @@ namespace SubMixer
                             Reload(this[i]);
                         }
                         this.btnSave.Enabled = true;
-                    }
-                    // The reorder option is checked after the dialog closes, whatever button
-                    // closed it.
-                    if (dlgDelay.Reorder)
-                    {
-                        Reorder();
+                        // With the reorder option ticked, the list is sorted after the delay.
+                        if (dlgDelay.Reorder)
+                        {
+                            Reorder();
+                        }
                     }
                 }
             }
@@ -804,7 +808,7 @@ namespace SubMixer
 
             // Restarts from the top after a reset, or when entries were deleted past the saved
             // position.
-            if (currentSearchIndex < 0 || currentSearchIndex > this.subtitles.Count - 1)
+            if (currentSearchIndex < 0 || currentSearchIndex > this.subtitles.Count)
             {
                 currentSearchIndex = 0;
             }
@@ -1105,6 +1109,7 @@ namespace SubMixer
             // 
             resources.ApplyResources(this.reloadToolStripMenuItem, "reloadToolStripMenuItem");
             this.reloadToolStripMenuItem.Name = "reloadToolStripMenuItem";
+            this.reloadToolStripMenuItem.Click += new System.EventHandler(this.btbReload_Click);
             // 
             // toolStripMenuItem5
             // 

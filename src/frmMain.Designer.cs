@@ -185,6 +185,7 @@ namespace SubMixer
             this.frameRigth.OnDialogAdded += new SubMixer.frameSub.DialogDelegate(this.frameRigth_OnAddDialog);
             this.frameRigth.OnDialogChanged += new SubMixer.frameSub.DialogDelegate(this.frameRigth_OnAddDialog);
             this.frameRigth.OnAssign += new SubMixer.frameSub.AssignDelegate(this.frameRigth_OnAssign);
+            this.frameRigth.Enter += new System.EventHandler(this.frame_Enter);
             // 
             // btnTextToLeft
             // 
