@@ -293,18 +293,20 @@ namespace SubMixer.Tests
         }
 
         [Fact]
-        public void Find_SelectsEachMatchThenEndOfListThenAsksAgain()
+        public void Find_AsksWhenEmptySelectsEachMatchThenEndOfListThenAsksAgain()
         {
             this.Run("1-2:Apple;3-4:Pear;5-6:apple pie", null, () =>
             {
                 ListView list = List(this.Left);
-                Answering(() => Menu(this.Left, "findToolStripMenuItem"), Fill("OK", "teText", "APPLE"));
+                Answering(() => Menu(this.Left, "findNextToolStripMenuItem"), Fill("OK", "teText", "APPLE"));
                 Assert.Equal(0, list.SelectedIndices.Cast<int>().Single());
                 Menu(this.Left, "findNextToolStripMenuItem");
                 Assert.Equal(2, list.SelectedIndices.Cast<int>().Single());
                 Answering(() => Menu(this.Left, "findNextToolStripMenuItem"), Shows(Resources.SearchEOF));
                 Answering(() => Menu(this.Left, "findNextToolStripMenuItem"), Fill("OK", "teText", "pear"));
                 Assert.Equal(1, list.SelectedIndices.Cast<int>().Single());
+                Answering(() => Menu(this.Left, "findToolStripMenuItem"), Fill("OK", "teText", "apple"));
+                Assert.Equal(0, list.SelectedIndices.Cast<int>().Single());
             });
         }
 
