@@ -216,14 +216,7 @@ namespace SubMixer.Tests
             this.Run(Three, null, () =>
             {
                 Select(this.Left, 0);
-                Answering(
-                    () => Click(this.Left, "btnInsert"),
-                    form =>
-                    {
-                        Assert.Equal("00:00:02.500", form.Controls.Find("teStartTime", true)[0].Text);
-                        Assert.Equal("00:00:03.000", form.Controls.Find("teEndTime", true)[0].Text);
-                        Fill("OK", "teStartTime", "00:00:04.500", "teLines", "New\r\nLine")(form);
-                    });
+                Answering(() => Click(this.Left, "btnInsert"), Proposes("00:00:02.500", "00:00:03.000", Fill("OK", "teStartTime", "00:00:04.500", "teLines", "New\r\nLine")));
                 Assert.Equal("3 00:00:04.500 00:00:03.000 New|Line", Rows(this.Left)[2]);
                 Assert.Equal("4 00:00:05.000 00:00:06.000 Third", Rows(this.Left)[3]);
             });

@@ -57,21 +57,11 @@ namespace SubMixer.Tests
             this.Run(Three, null, () =>
             {
                 Select(this.Left);
-                Answering(() => Click(this.Left, "btnInsert"), Proposes("00:00:00.000", "00:00:00.000"));
+                Answering(() => Click(this.Left, "btnInsert"), Proposes("00:00:00.000", "00:00:00.000", Fill("Cancel")));
                 Select(this.Left, 2);
-                Answering(() => Click(this.Left, "btnInsert"), Proposes("00:00:06.000", "00:00:07.000"));
+                Answering(() => Click(this.Left, "btnInsert"), Proposes("00:00:06.000", "00:00:07.000", Fill("Cancel")));
                 Assert.Equal(3, Rows(this.Left).Length);
             });
-        }
-
-        private static System.Action<Form> Proposes(string start, string end)
-        {
-            return form =>
-            {
-                Assert.Equal(start, form.Controls.Find("teStartTime", true)[0].Text);
-                Assert.Equal(end, form.Controls.Find("teEndTime", true)[0].Text);
-                Fill("Cancel")(form);
-            };
         }
 
         [Fact]

@@ -311,6 +311,19 @@ namespace SubMixer.Tests
         }
 
         /// <summary>
+        /// Checks the times the edit dialog proposes, then answers it.
+        /// </summary>
+        protected static Action<Form> Proposes(string start, string end, Action<Form> then)
+        {
+            return form =>
+            {
+                Assert.Equal(start, form.Controls.Find("teStartTime", true)[0].Text);
+                Assert.Equal(end, form.Controls.Find("teEndTime", true)[0].Text);
+                then(form);
+            };
+        }
+
+        /// <summary>
         /// Picks a file in the open or save dialog, as the user types its folder and then its name,
         /// pressing the button after each.
         /// </summary>
