@@ -441,8 +441,10 @@ namespace SubMixer
             item.SubItems[COL_ENDTIME].Text = sub.EndTime.ToString(@"hh\:mm\:ss\.fff");
             item.SubItems[COL_TEXT].Text = string.Join("|", (IEnumerable<string>)sub);
 
-            // Reruns the selection handler so the text box shows the new lines.
-            if (item.Selected && lvSubtitle.SelectedItems.Count == 1)
+            // Reruns the selection handler so the text box shows the new lines, unless they are
+            // being typed there: refilling the box would move the caret and, under Mono, drop a
+            // trailing empty line.
+            if (item.Selected && lvSubtitle.SelectedItems.Count == 1 && !teText.Focused)
                 lvSubtitle_SelectedIndexChanged(this, EventArgs.Empty);
 
             btnSave.Enabled = true;

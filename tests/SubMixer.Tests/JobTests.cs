@@ -143,9 +143,13 @@ namespace SubMixer.Tests
                 Menu(this.Left, "mnuInmediateEditor");
                 TextBox text = Find<TextBox>(this.Left, "teText");
                 Assert.True(text.Focused);
-                text.Modified = true;
-                text.Text = "New" + Environment.NewLine + "Lines";
-                Assert.Equal("2 00:00:03.000 00:00:04.000 New|Lines", Rows(this.Left)[1]);
+                // Typed as the keyboard sends it: End as a key down, then Enter and the letters.
+                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (int[] key in new[] { new[] { 0x100, 0x23 } }.Concat("\rNew".Select(c => new[] { 0x102, (int)c })))
+                {
+                    wndProc.Invoke(text, new object[] { System.Windows.Forms.Message.Create(text.Handle, key[0], (IntPtr)key[1], IntPtr.Zero) });
+                }
+                Assert.Equal("2 00:00:03.000 00:00:04.000 Second|New", Rows(this.Left)[1]);
 
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { new KeyEventArgs(Keys.Control | Keys.E) });
                 Assert.True(List(this.Left).Focused);
