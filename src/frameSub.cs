@@ -315,6 +315,7 @@ namespace SubMixer
             NewItem(idx, dialog);
             Reindex(idx + 1);
             this.teCount.Text = this.subtitles.Count.ToString();
+            this.btnSave.Enabled = true;
         }
 
         /// <summary>

@@ -224,6 +224,7 @@ namespace SubMixer.Tests
                 Answering(() => Click(this.Left, "btnInsert"), Proposes("00:00:02.500", "00:00:03.000", Fill("OK", "teStartTime", "00:00:04.500", "teLines", "New\r\nLine")));
                 Assert.Equal("3 00:00:04.500 00:00:03.000 New|Line", Rows(this.Left)[2]);
                 Assert.Equal("4 00:00:05.000 00:00:06.000 Third", Rows(this.Left)[3]);
+                Assert.True(Find<Button>(this.Left, "btnSave").Enabled);
             });
         }
 
