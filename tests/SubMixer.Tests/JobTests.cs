@@ -26,8 +26,7 @@ namespace SubMixer.Tests
         {
             this.Run(null, null, () =>
             {
-                string version = typeof(frmMain).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
-                Assert.Equal("SubMixer " + version, this.Main.Text);
+                Assert.Equal("SubMixer " + typeof(frmMain).Assembly.GetName().Version.ToString(3), this.Main.Text);
                 Assert.True(this.Left.Visible && this.Right.Visible);
                 Assert.False(Find<Button>(this.Left, "btnSave").Enabled || Find<Button>(this.Left, "btnSaveAs").Enabled);
                 foreach (string name in new[] { "btnTextToRigth", "btnTextToLeft", "btnTimeToRigth", "btnTimeToLeft", "btnInsertToRigth", "btnInsertToLeft", "btnSyncToRigth", "btnSyncToLeft", "chkLockSelection", "chkLockScroll", "btnAbout" })
