@@ -19,7 +19,7 @@ namespace SubMixer
     {
         /// <summary>
         /// Raised with the current selection and the top visible row so a second panel can mirror
-        /// both.
+        /// both. An empty list has no top row and passes -1.
         /// </summary>
         public delegate void SelectChanges(object sender, ListView.SelectedListViewItemCollection selection, int topItemIndex);
 
@@ -116,7 +116,7 @@ namespace SubMixer
             // the other panel happens while this list is unfocused, so it does not echo back.
             if (this.lvSubtitle.Focused && OnSelectChanges != null)
             {
-                OnSelectChanges(this, this.lvSubtitle.SelectedItems, this.lvSubtitle.TopItem.Index);
+                OnSelectChanges(this, this.lvSubtitle.SelectedItems, this.lvSubtitle.TopItem == null ? -1 : this.lvSubtitle.TopItem.Index);
             }
         }
 
@@ -479,7 +479,7 @@ namespace SubMixer
         {
             if (this.OnSelectChanges != null)
             {
-                this.OnSelectChanges(this, this.lvSubtitle.SelectedItems, this.lvSubtitle.TopItem.Index);
+                this.OnSelectChanges(this, this.lvSubtitle.SelectedItems, this.lvSubtitle.TopItem == null ? -1 : this.lvSubtitle.TopItem.Index);
             }
         }
 

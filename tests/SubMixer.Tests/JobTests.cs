@@ -197,6 +197,13 @@ namespace SubMixer.Tests
                 Click(this.Left, "btnDelete");
                 Assert.Equal(new[] { "1 00:00:05.000 00:00:06.000 Third" }, Rows(this.Left));
                 Assert.Equal("1", Find<TextBox>(this.Left, "teCount").Text);
+
+                Select(this.Left, 0);
+                Click(this.Left, "btnDelete");
+                Assert.Empty(Rows(this.Left));
+                // The emptied panel was entered last, so a new lock offset re-applies from it.
+                Find<CheckBox>(this.Main, "chkLockSelection").Checked = true;
+                Find<NumericUpDown>(this.Main, "teLockOffset").Value = 1;
             });
         }
 
