@@ -142,11 +142,19 @@ namespace SubMixer
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (this.subtitles == null)
+            {
+                return;
+            }
             this.SaveTo(teFileName.Text);
         }
 
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
+            if (this.subtitles == null)
+            {
+                return;
+            }
             saveFile.FileName = teFileName.Text;
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
@@ -306,10 +314,14 @@ namespace SubMixer
 
         /// <summary>
         /// The entry is placed by start time, not at the selection, and every row after it is
-        /// renumbered.
+        /// renumbered. Before a file is loaded there is nowhere to place it, and nothing happens.
         /// </summary>
         public void Insert(IDialog sub)
         {
+            if (this.subtitles == null)
+            {
+                return;
+            }
             Dialog dialog = new Dialog(sub);
             int idx = subtitles.InsertOnTime(dialog);
             NewItem(idx, dialog);
@@ -388,6 +400,10 @@ namespace SubMixer
         /// </summary>
         public void Reload()
         {
+            if (this.subtitles == null)
+            {
+                return;
+            }
             int topIndex = -1;
             if (this.lvSubtitle.TopItem != null)
             {
@@ -595,6 +611,10 @@ namespace SubMixer
 
         private void Reorder()
         {
+            if (this.subtitles == null)
+            {
+                return;
+            }
             // After shifting, start times may be out of order. Sorting and reloading renumbers the
             // rows to match.
             this.subtitles.Sort();
@@ -801,6 +821,10 @@ namespace SubMixer
 
         private void findNextToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this.subtitles == null)
+            {
+                return;
+            }
             if (dlgSearch.Instance.IsEmpty || currentSearchIndex == -1)
             {
                 if (dlgSearch.Instance.ShowDialog() != DialogResult.OK)

@@ -131,6 +131,10 @@ namespace SubMixer.Tests
                 Answering(() => Click(this.Left, "btnSaveAs"), Choose(copy));
                 Assert.Equal(File.ReadAllText(file), File.ReadAllText(copy));
                 Assert.Equal(copy, Find<TextBox>(this.Left, "teFileName").Text);
+
+                // The right panel has no file: the menu's Save and Save As do nothing.
+                Menu(this.Right, "saveToolStripMenuItem");
+                Answering(() => Menu(this.Right, "saveAsToolStripMenuItem"));
             });
         }
 
@@ -218,6 +222,9 @@ namespace SubMixer.Tests
                 Menu(this.Left, "reloadToolStripMenuItem");
                 Assert.Equal("1 00:00:01.000 00:00:02.500 Hello|World", Rows(this.Left)[0]);
                 Assert.Equal(2, list.FocusedItem.Index);
+
+                Click(this.Right, "btnReload");
+                Assert.Empty(Rows(this.Right));
             });
         }
 
@@ -231,6 +238,9 @@ namespace SubMixer.Tests
                 Assert.Equal("3 00:00:04.500 00:00:03.000 New|Line", Rows(this.Left)[2]);
                 Assert.Equal("4 00:00:05.000 00:00:06.000 Third", Rows(this.Left)[3]);
                 Assert.True(Find<Button>(this.Left, "btnSave").Enabled);
+
+                Answering(() => Click(this.Right, "btnInsert"), Fill("OK"));
+                Assert.Empty(Rows(this.Right));
             });
         }
 
@@ -272,6 +282,9 @@ namespace SubMixer.Tests
             {
                 Click(this.Left, "btnReorder");
                 Assert.Equal(new[] { "1 00:00:01.000 00:00:02.000 B", "2 00:00:05.000 00:00:06.000 A" }, Rows(this.Left));
+
+                Click(this.Right, "btnReorder");
+                Assert.Empty(Rows(this.Right));
             });
         }
 
@@ -312,6 +325,8 @@ namespace SubMixer.Tests
                 Assert.Equal(1, list.SelectedIndices.Cast<int>().Single());
                 Answering(() => Menu(this.Left, "findToolStripMenuItem"), Fill("OK", "teText", "apple"));
                 Assert.Equal(0, list.SelectedIndices.Cast<int>().Single());
+
+                Menu(this.Right, "findNextToolStripMenuItem");
             });
         }
 
