@@ -328,6 +328,7 @@ namespace SubMixer
             Reindex(idx + 1);
             this.teCount.Text = this.subtitles.Count.ToString();
             this.btnSave.Enabled = true;
+            this.btnSaveAs.Enabled = true;
         }
 
         /// <summary>
