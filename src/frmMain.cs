@@ -88,10 +88,11 @@ namespace SubMixer
             }
             // When one destination row is chosen for several source rows, the destination
             // selection is extended so index i lines up on both sides. Without this, to[i] for i >
-            // 0 would not match from[i].
-            if ((from.SelectedCount != 1) && (to.SelectedCount == 1))
+            // 0 would not match from[i]. A row too near the end to extend counts as a mismatch.
+            if ((from.SelectedCount != 1) && (to.SelectedCount == 1) && !to.SelectNext(from.SelectedCount))
             {
-                to.SelectNext(from.SelectedCount);
+                MessageBox.Show(Resources.SelectOneOrMoreDst, Resources.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             for (int i = 0; i < from.SelectedCount; i++)

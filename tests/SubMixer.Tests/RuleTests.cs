@@ -28,6 +28,9 @@ namespace SubMixer.Tests
                 Answering(() => Click(this.Main, "btnSyncToRigth"), Shows(Resources.SelectMoreThanOnceSrc));
                 Select(this.Right, 0, 1, 2);
                 Answering(() => Click(this.Main, "btnTextToRigth"), Shows(Resources.SelectOneOrMoreDst));
+                // One destination row too near the end to extend to the two source rows.
+                Select(this.Right, 2);
+                Answering(() => Click(this.Main, "btnTextToRigth"), Shows(Resources.SelectOneOrMoreDst));
                 Select(this.Left);
                 Select(this.Right, 1);
                 Answering(() => Click(this.Main, "btnSyncToLeft"), Shows(Resources.SelectMoreThanOnceDst));
