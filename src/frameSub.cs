@@ -528,8 +528,18 @@ namespace SubMixer
         /// </summary>
         public void LoadFromFile(string filename)
         {
-            this.subtitles = new SubParser.Parsers.SrtSubtitle();
-            this.subtitles.LoadFrom(filename, Encoding.Default);
+            Subtitles loaded = new SubParser.Parsers.SrtSubtitle();
+            try
+            {
+                loaded.LoadFrom(filename, Encoding.Default);
+            }
+            catch
+            {
+                // An unreadable file leaves the panel as it was.
+                MessageBox.Show(string.Format(Resources.FailedToOpenFile, filename), Resources.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            this.subtitles = loaded;
 
             PersistLastFileName(filename);
             this.teFileName.Text = filename;

@@ -106,6 +106,12 @@ namespace SubMixer.Tests
                 Assert.Equal(new[] { "1 00:00:01.000 00:00:02.500 Hello|World", "2 00:00:03.000 00:00:04.000 Second", "3 00:00:05.000 00:00:06.000 Third" }, Rows(this.Left));
                 Assert.Equal("3", Find<TextBox>(this.Left, "teCount").Text);
 
+                string bad = Path.Combine(this.Folder, "bad.srt");
+                File.WriteAllText(bad, "1\nnot a time\nText\n");
+                Answering(() => Click(this.Left, "btnLoad"), Choose(bad), Shows(string.Format(Resources.FailedToOpenFile, bad)));
+                Click(this.Left, "btnReload");
+                Assert.Equal(3, Rows(this.Left).Length);
+
                 this.Main.Close();
                 this.Start();
                 Assert.Equal(file, Find<TextBox>(this.Left, "teFileName").Text);
