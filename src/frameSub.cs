@@ -474,7 +474,8 @@ namespace SubMixer
 
         /// <summary>
         /// Rewrites the one-based number column from the given row on. From 3 with 6 rows, rows 3
-        /// to 5 get 4 to 6.
+        /// to 5 get 4 to 6. Listeners hear of each moved row, so the other panel's Sync column
+        /// follows.
         /// </summary>
         public void Reindex(int from)
         {
@@ -484,6 +485,10 @@ namespace SubMixer
                 for (int i = from; i < this.lvSubtitle.Items.Count; i++)
                 {
                     this.lvSubtitle.Items[i].SubItems[COL_INDEX].Text = (i + 1).ToString("0");
+                    if (this.OnDialogChanged != null)
+                    {
+                        this.OnDialogChanged(this, this.subtitles[i], i);
+                    }
                 }
             }
             finally

@@ -414,6 +414,11 @@ namespace SubMixer.Tests
             {
                 Assert.Equal("2 00:00:03.000 00:00:04.000 Second 2", Rows(this.Left)[1]);
                 Assert.Equal("2 00:00:03.000 00:00:04.000 y 2", Rows(this.Right)[1]);
+
+                // An insert above y moves it down a row, and its partner follows.
+                Select(this.Left, 0);
+                Click(this.Main, "btnInsertToRigth");
+                Assert.Equal("2 00:00:03.000 00:00:04.000 Second 3", Rows(this.Left)[1]);
             });
         }
 
