@@ -102,7 +102,7 @@ namespace SubMixer
             {
                 // Resetting Modified after filling the box stops teText_TextChanged from writing
                 // these unchanged lines back into the entry.
-                this.teText.Lines = this.lvSubtitle.SelectedItems[0].SubItems[3].Text.Split('|');
+                this.teText.Lines = this.lvSubtitle.SelectedItems[0].SubItems[COL_TEXT].Text.Split('|');
                 this.teText.Modified = false;
                 this.teText.Enabled = true;
             }
