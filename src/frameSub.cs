@@ -1,7 +1,6 @@
 namespace SubMixer
 {
     using System;
-    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
@@ -55,7 +54,7 @@ namespace SubMixer
                 (index + 1).ToString("0"), 
                 dialog.StartTime.ToString(@"hh\:mm\:ss\.fff"), 
                 dialog.EndTime.ToString(@"hh\:mm\:ss\.fff"), 
-                string.Join("|", (IEnumerable<string>)dialog), 
+                string.Join("|", dialog), 
                 string.Empty });
             // A position past the end appends, so callers may pass the count to add at the end.
             if (index <= this.lvSubtitle.Items.Count)
@@ -457,7 +456,7 @@ namespace SubMixer
             item.SubItems[COL_INDEX].Text = (index + 1).ToString("0");
             item.SubItems[COL_STARTTIME].Text = sub.StartTime.ToString(@"hh\:mm\:ss\.fff");
             item.SubItems[COL_ENDTIME].Text = sub.EndTime.ToString(@"hh\:mm\:ss\.fff");
-            item.SubItems[COL_TEXT].Text = string.Join("|", (IEnumerable<string>)sub);
+            item.SubItems[COL_TEXT].Text = string.Join("|", sub);
 
             // Reruns the selection handler so the text box shows the new lines, unless they are
             // being typed there: refilling the box would move the caret and, under Mono, drop a
