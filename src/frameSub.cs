@@ -601,21 +601,21 @@ namespace SubMixer
         {
             if (this.lvSubtitle.SelectedItems.Count > 0)
             {
-                using (dlgDelay dlgDelay = new dlgDelay())
+                using (dlgDelay ddelay = new dlgDelay())
                 {
-                    if (dlgDelay.ShowDialog() == DialogResult.OK)
+                    if (ddelay.ShowDialog() == DialogResult.OK)
                     {
                         for (int i = 0; i < this.SelectedCount; i++)
                         {
                             // Shifts both times by the same amount, so each entry's duration is
                             // kept.
-                            this[i].StartTime += dlgDelay.Time;
-                            this[i].EndTime += dlgDelay.Time;
+                            this[i].StartTime += ddelay.Time;
+                            this[i].EndTime += ddelay.Time;
                             Reload(this[i]);
                         }
                         this.btnSave.Enabled = true;
                         // With the reorder option ticked, the list is sorted after the delay.
-                        if (dlgDelay.Reorder)
+                        if (ddelay.Reorder)
                         {
                             Reorder();
                         }
@@ -668,10 +668,10 @@ namespace SubMixer
                 }
             }
 
-            IDialog dialog2;
-            if (dlgEditDialog.Insert(startTime, endTime, out dialog2))
+            IDialog newDialog;
+            if (dlgEditDialog.Insert(startTime, endTime, out newDialog))
             {
-                this.Insert(dialog2);
+                this.Insert(newDialog);
             }
         }
 
