@@ -10,7 +10,7 @@ using Xunit;
 namespace SubMixer.Tests
 {
     /// <summary>
-    /// One test for each job in JOBS.md, in its order.
+    /// One test for each task the program offers its user.
     /// </summary>
     public class JobTests : UiTest
     {
