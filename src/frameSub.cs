@@ -113,9 +113,9 @@ namespace SubMixer
 
             // Broadcast only when the user changed the selection here. Selection copied in from
             // the other panel happens while this list is unfocused, so it does not echo back.
-            if (this.lvSubtitle.Focused && OnSelectChanges != null)
+            if (this.lvSubtitle.Focused)
             {
-                OnSelectChanges(this, this.lvSubtitle.SelectedItems, this.lvSubtitle.TopItem == null ? -1 : this.lvSubtitle.TopItem.Index);
+                Reselect();
             }
         }
 
